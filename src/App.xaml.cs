@@ -25,6 +25,7 @@ namespace RemotePCShortcut
         public static string strHostProxy_topic = String.Empty;
         public static string strLaunchedFrom = String.Empty;
         public static string strResourceSchID = String.Empty;
+        public static string PrefixForGlobalEvents => ProductInfo.Prefix;
 
         //Mutex
         Mutex mutex;
@@ -117,12 +118,12 @@ namespace RemotePCShortcut
                     bool ConnState = InternetGetConnectedState(out dwReserved, 0);
                     if (!ConnState)
                     {
-                        mutex = new Mutex(true, @"Global\RPCShortcutNoInternet", out instanceCountOne);
+                        mutex = new Mutex(true, PredefinedGlobalEvents.GetInstance.EVENT_SHORTCUT_NO_INTERNET, out instanceCountOne);
 
                     }
                     else
                     {
-                        mutex = new Mutex(true, @"Global\RPCShortcut_" + strMacid + "_" + strConnetionType, out instanceCountOne);
+                        mutex = new Mutex(true, PredefinedGlobalEvents.GetInstance.EVENT_MUTEX_SHORTCUT + strMacid + "_" + strConnetionType, out instanceCountOne);
                     }
                     #endregion
 
@@ -141,6 +142,11 @@ namespace RemotePCShortcut
                     DarkModeMethods darkModeMethods = DarkModeMethods.GetInstance;
                     darkModeMethods.DarkAndLightMode();
                     darkModeMethods.LaunchThemeChangeEventThread();
+
+                    if (!ConnState)
+                    {
+                        new InternetErrorWindow().ShowDialog();
+                    }
 
                     //XT Defence - application won't run when mac is same as was in config file
                     IniFile settingsFile = new IniFile(@"RPCSettings.ini");
