@@ -35,11 +35,10 @@ namespace RemotePCShortcut
             {
                 bool instanceCountOne = false;
                 IniFile iniFilePath = new IniFile("Path.INI");
-                String iniFileName = iniFilePath.Read("path", "Path");
-                dataPath = iniFileName;
-                if (e.Args.Count() == 1 && !String.IsNullOrEmpty(e.Args[0].Trim().ToString()))
+                dataPath = iniFilePath.Read("path", "Path");
+                if (e.Args.Count() == 1 && !String.IsNullOrEmpty(e.Args[0].Trim()))
                 {
-                    StrCmdParams = e.Args[0].Trim().ToString();
+                    StrCmdParams = e.Args[0].Trim();
                     String[] ArrStrCmdParams = StrCmdParams.Split('|');
                     if (ArrStrCmdParams.Count() == 4)
                     {
@@ -114,8 +113,8 @@ namespace RemotePCShortcut
                     #region Instance 
 
                     //Will launch only one instance at a time for a particular MAC and connection type
-                    int dwReserved;
-                    bool ConnState = InternetGetConnectedState(out dwReserved, 0);
+                    int dwFlags;
+                    bool ConnState = InternetGetConnectedState(out dwFlags, 0);
                     if (!ConnState)
                     {
                         mutex = new Mutex(true, PredefinedGlobalEvents.GetInstance.EVENT_SHORTCUT_NO_INTERNET, out instanceCountOne);
@@ -227,7 +226,6 @@ namespace RemotePCShortcut
         {
             String username = String.Empty;
             IniFile settingsFile = new IniFile(@"RPCSettings.ini");
-            String SectionStr = settingsFile.Read("Username", "DesktopIconClick");
             String[] AllKeysInIniFileSection = GetAllKeysInIniFileSection("AT", settingsFile.Path);
             for (int i = 0; i < AllKeysInIniFileSection.Count(); i++)
             {
