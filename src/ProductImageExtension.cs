@@ -16,9 +16,7 @@ namespace RemotePCShortcut
 
         public override object ProvideValue(IServiceProvider serviceProvider)
         {
-            string prefix = ProductInfo.Prefix;
-
-            return new BitmapImage(new Uri($"pack://application:,,,/Resources/{prefix}{Suffix}", UriKind.RelativeOrAbsolute));
+            return new BitmapImage(new Uri($"pack://application:,,,/Resources/{ProductInfo.Prefix}{Suffix}", UriKind.RelativeOrAbsolute));
         }
     }
 }
